@@ -22,7 +22,7 @@ public class FuelPushServiceHandler : MonoBehaviour {
         	if (timeToNotify <= 0)
         	    	timeToNotify = -2000;
 
-        	int timeEnergyRem = (int) HealthManager.RemainingSeconds;
+        	int timeEnergyRem = (int) EnergyManager.RemainingSeconds;
         	if (timeEnergyRem <= 0)
         	    	timeEnergyRem = -2;
 
