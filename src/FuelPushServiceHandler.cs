@@ -40,8 +40,8 @@ public class FuelPushServiceHandler : MonoBehaviour {
 
 		using(AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer")) {
 			using(AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
-				AndroidJavaClass Plugin = new AndroidJavaClass("com.velmevo.fuelPushManager.MainActivity");
-				Plugin.CallStatic("appExit",timeToNotify,172800,-100,-100,-100,-100,string.Empty,string.Empty,string.Empty);
+				using AndroidJavaClass Plugin = new AndroidJavaClass("com.velmevo.fuelPushManager.MainActivity");
+				Plugin.CallStatic("appExit",timeToNotify,172800,timeEnergyRem,timeRestDaily,timeRestWeekly,timeRestMonthly,string.Empty,string.Empty,string.Empty);
 			}
 		}
     	}
@@ -50,7 +50,7 @@ public class FuelPushServiceHandler : MonoBehaviour {
     	{
 		using(AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer")) {
 			using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject> ("currentActivity")) {
-				AndroidJavaClass Plugin = new AndroidJavaClass ("com.velmevo.fuelPushManager.MainActivity");
+				using AndroidJavaClass Plugin = new AndroidJavaClass ("com.velmevo.fuelPushManager.MainActivity");
 				Plugin.CallStatic("StopService");
 			}
 		}
